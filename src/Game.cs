@@ -225,6 +225,7 @@ public class Game : MonoBehaviour
         #if UNITY_IPHONE
             appId = iosGameId;
         #endif
+		Advertisement.Initialize (appId, enableTestMode);
 	}
 
 	private void HandleAuthenticated(bool success)
@@ -609,6 +610,14 @@ public class Game : MonoBehaviour
 		objTitle.transform.SetParent(objClose.transform, false);
 		objTitle.transform.localPosition = new Vector3(0, 0, 0);
 
+		objClose = new GameObject("soundButton_inner");
+		objClose.AddComponent<Image>().sprite = Resources.Load<Sprite> ("Images/Main/bt_sound_" + (isSound ? "on" : "off"));
+		objClose.GetComponent<Image>().SetNativeSize();
+		objClose.AddComponent<Button>().image = objClose.GetComponent<Image>();
+		objClose.GetComponent<Button>().onClick.AddListener(onChangeSoundSetting);
+		objClose.transform.localPosition = new Vector3(-objPopup.GetComponent<RectTransform>().rect.size.x/2 + 60, objPopup.GetComponent<RectTransform>().rect.size.y/2 - 60, 0);
+		objClose.transform.SetParent(objPopup.transform, false);
+
 		infoView.transform.localPosition = new Vector3(W_WIDTH, 0);
 		isInfoView = false;
 	}
@@ -639,6 +648,16 @@ public class Game : MonoBehaviour
 		goButtonInfo.transform.localPosition = new Vector3(W_WIDTH / 2 - 35, W_HEIGHT / 2 - 35, 0f);
 		goButtonInfo.transform.SetParent(goParentMainBg.transform, false);
 		btButtonInfo.onClick.AddListener(onSetting);
+
+		GameObject goButtonSound = new GameObject("soundButton");
+		Button btButtonSound = goButtonSound.AddComponent<Button>();
+		Image imageBtButtonSound = goButtonSound.AddComponent<Image>();
+		imageBtButtonSound.sprite = Resources.Load<Sprite>("Images/Main/bt_sound_" + (isSound ? "on" : "off"));
+		imageBtButtonSound.SetNativeSize();
+		btButtonSound.image = imageBtButtonSound;
+		goButtonSound.transform.localPosition = new Vector3(-W_WIDTH / 2 + 35, W_HEIGHT / 2 - 35, 0f);
+		goButtonSound.transform.SetParent(goParentMainBg.transform, false);
+		btButtonSound.onClick.AddListener(onChangeSoundSetting);
 
 		GameObject goReel = new GameObject();
 		goReel.AddComponent<Image>().sprite = Resources.Load<Sprite> ("Images/box");
