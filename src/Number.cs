@@ -36,7 +36,7 @@ public class Number : MonoBehaviour
 		to = n;
 		timer = 0f;
 		isCounting = true;
-		if (audioSource != null && bool.Parse(SecurityPlayerPrefs.GetString("isSound", "True"))) {
+		if (bool.Parse(SecurityPlayerPrefs.GetString("isSound", "True"))) {
 			audioSource.PlayOneShot(clip);
 		}
 	}

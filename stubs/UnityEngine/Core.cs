@@ -52,6 +52,7 @@ namespace UnityEngine
 			Engine.StartRoutine(this, routine);
 		}
 
+		// Unity destroys at the end of the frame; here the object goes at once.
 		public static void Destroy(Object obj)
 		{
 			DestroyImmediate(obj);
