@@ -116,7 +116,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get; }
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && alive && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
 		public T AddComponent<T>() where T : Component
