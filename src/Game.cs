@@ -918,7 +918,7 @@ public class Game : MonoBehaviour
 		winNumber.GetComponent<Text>().text = "" + string.Format("{0:#,###0}", win);
 
 		if (lucky_timer <= 0) {
-			if (play_count == 0) {
+			if (play_count == 1) {
 				lucky_timer = Mathf.RoundToInt(UnityEngine.Random.Range (5, 10));
 			} else {
 
@@ -1388,6 +1388,9 @@ public class Game : MonoBehaviour
 	IEnumerator wwwBannerImage(string imageUrl) {
 		WWW www = new WWW (imageUrl);
 		yield return www;
+		if (!string.IsNullOrEmpty (www.error)) {
+			yield break;
+		}
 		Texture2D texture = www.texture;
 
 		string[] urlArray = imageUrl.Split ('/');

@@ -207,18 +207,25 @@ namespace UnityEngine
 			download = Get(url);
 		}
 
-		static async Task<byte[]> Get(string url)
+		async Task<byte[]> Get(string url)
 		{
 			try {
-				using (HttpClient client = new HttpClient()) {
-					return await client.GetByteArrayAsync(url);
+				using (HttpClient client = new HttpClient())
+				using (HttpResponseMessage response = await client.GetAsync(url)) {
+					if (!response.IsSuccessStatusCode) {
+						error = (int)response.StatusCode + " " + response.ReasonPhrase;
+					}
+					return await response.Content.ReadAsByteArrayAsync();
 				}
-			} catch (Exception) {
+			} catch (Exception e) {
+				error = e.Message;
 				return new byte[0];
 			}
 		}
 
 		public bool isDone { get { return download.IsCompleted; } }
+		// null when the download succeeded, as in Unity; the body is still kept for an error status.
+		public string error { get; private set; }
 		public string text { get { return Encoding.UTF8.GetString(download.Result); } }
 
 		public Texture2D texture
