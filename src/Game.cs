@@ -194,9 +194,9 @@ public class Game : MonoBehaviour
 		win_type = 0;
 		reel = new int[3][];
 
-		reel[0] = new int[]{1, 0, 6, 0, 41, 0, HOURLY_REWARD, 0, 32, 0, 2, 0, 52, 0, 2, 0, 31, 0, 40, 0, 51, 0, 30, 0, 2, 0, 42, 0, 6, 0};
-		reel[1] = new int[]{1, 0, 52, 0, 30, 0, 41, 0, 2, 0, 6, 0, 40, 0, 51, 0, 32, 0, 2, 0, 42, 0, 2, 0, 31, 0, 6, 0,  HOURLY_REWARD, 0};
-		reel[2] = new int[]{1, 0, 41, 0, 2, 0, 6, 0, 30, 0, 51, 0, 40, 0, 32, 0, 2, 0, 52, 0, 6, 0, 31, 0, HOURLY_REWARD, 0,  42, 0, 2, 0};
+		reel[0] = new int[]{1, 0, 6, 0, 41, 0, 50, 0, 32, 0, 2, 0, 52, 0, 2, 0, 31, 0, 40, 0, 51, 0, 30, 0, 2, 0, 42, 0, 6, 0};
+		reel[1] = new int[]{1, 0, 52, 0, 30, 0, 41, 0, 2, 0, 6, 0, 40, 0, 51, 0, 32, 0, 2, 0, 42, 0, 2, 0, 31, 0, 6, 0,  50, 0};
+		reel[2] = new int[]{1, 0, 41, 0, 2, 0, 6, 0, 30, 0, 51, 0, 40, 0, 32, 0, 2, 0, 52, 0, 6, 0, 31, 0, 50, 0,  42, 0, 2, 0};
 
 		reel_index = new int[3];
 		reel_index[0] = int.Parse(pos_arr[0]);
@@ -585,7 +585,7 @@ public class Game : MonoBehaviour
 			GameObject objStatus = new GameObject();
 			objStatus.AddComponent<Image>().sprite = Resources.Load<Sprite> ("Images/star");
 			objStatus.GetComponent<Image>().SetNativeSize();
-			objStatus.transform.localPosition = new Vector3((2-i)*HOURLY_REWARD, -160, 0);
+			objStatus.transform.localPosition = new Vector3((2-i)*50, -160, 0);
 			objStatus.transform.SetParent(objPopup.transform, false);
 		}
 
@@ -1009,7 +1009,7 @@ public class Game : MonoBehaviour
 		reel_win = new int[3] {1, 1, 1};
 
 		if(reel_item[0] == 1 && reel_item[1] == 1 && reel_item[2] == 1) {
-			if (bet == REEL_COUNT) {
+			if (bet == 3) {
 				win = 1000 * 5;
 			} else if (bet == 2){
 				win = 1000 * 5 / 2;
@@ -1140,7 +1140,7 @@ public class Game : MonoBehaviour
 			reel_status[panel] = 1;
 		}
 
-		GameObject.Find ("Reel_0").GetComponent<Reel>().stopReel(UnityEngine.Random.Range(10, AD_REWARD) * 0.03f, reel_index[0]);
+		GameObject.Find ("Reel_0").GetComponent<Reel>().stopReel(UnityEngine.Random.Range(10, 20) * 0.03f, reel_index[0]);
 	}
 
 	void onReelBroke(int value) {
@@ -1151,7 +1151,7 @@ public class Game : MonoBehaviour
 			int other = UnityEngine.Random.Range (2, 5);
 			if ((tag == 1 && other == 2) && ((reel_item[0] == 1 && (reel_item[1] == 1 || reel_item[1] == 2 || reel_item[1] == 3)) 
 				|| (reel_item[0] == 2 && (reel_item[1] == 1 || reel_item[1] == 2)) || (reel_item[0] == 3 && (reel_item[1] == 1 || reel_item[1] == 3)))) {
-				other += UnityEngine.Random.Range(AD_REWARD,30);
+				other += UnityEngine.Random.Range(20,30);
 			}
 				GameObject.Find ("Reel_" + (tag + 1)).GetComponent<Reel>().stopReel((other+layer)*0.03f, reel_index[tag+1]);
 		}
