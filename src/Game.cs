@@ -192,21 +192,21 @@ public class Game : MonoBehaviour
 		Debug.Log("reel_position: "+pos_arr[0]+","+pos_arr[1]+","+pos_arr[2]);
 
 		win_type = 0;
-		reel = new int[3][];
+		reel = new int[REEL_COUNT][];
 
 		reel[0] = new int[]{1, 0, 6, 0, 41, 0, 50, 0, 32, 0, 2, 0, 52, 0, 2, 0, 31, 0, 40, 0, 51, 0, 30, 0, 2, 0, 42, 0, 6, 0};
 		reel[1] = new int[]{1, 0, 52, 0, 30, 0, 41, 0, 2, 0, 6, 0, 40, 0, 51, 0, 32, 0, 2, 0, 42, 0, 2, 0, 31, 0, 6, 0,  50, 0};
 		reel[2] = new int[]{1, 0, 41, 0, 2, 0, 6, 0, 30, 0, 51, 0, 40, 0, 32, 0, 2, 0, 52, 0, 6, 0, 31, 0, 50, 0,  42, 0, 2, 0};
 
-		reel_index = new int[3];
+		reel_index = new int[REEL_COUNT];
 		reel_index[0] = int.Parse(pos_arr[0]);
 		reel_index[1] = int.Parse(pos_arr[1]);
 		reel_index[2] = int.Parse(pos_arr[2]);
 
-		reel_status = new int[3];
-		reel_item   = new int[3];
-		reel_win    = new int[3];
-		reel_adjust = new int[3];
+		reel_status = new int[REEL_COUNT];
+		reel_item   = new int[REEL_COUNT];
+		reel_win    = new int[REEL_COUNT];
+		reel_adjust = new int[REEL_COUNT];
 
 		gameView = GameObject.Find("GameView");
 		freeView = GameObject.Find("FreeView");
@@ -666,7 +666,7 @@ public class Game : MonoBehaviour
 		goReel.transform.SetParent(goParentMainBg.transform, false);
 		goReel.transform.localPosition = new Vector3(0, -90, 0);
 
-		for (int i = 0; i < 3; i++) {
+		for (int i = 0; i < REEL_COUNT; i++) {
 			GameObject goReelPanel = new GameObject("Panel");
 			goReelPanel.AddComponent<Mask>().showMaskGraphic = true;
 			goReelPanel.AddComponent<Image>().sprite = Resources.Load<Sprite> ("Images/reel");
@@ -682,7 +682,7 @@ public class Game : MonoBehaviour
 			goReelRoll.transform.localPosition = new Vector3(0, 0, 0);
 		}
 
-		for (int i = 0; i < 3; i++) {
+		for (int i = 0; i < REEL_COUNT; i++) {
 			GameObject goReelCover = new GameObject("ReelCover_"+i);
 			goReelCover.AddComponent<Image>().sprite = Resources.Load<Sprite> ("Images/reel_cover");
 			goReelCover.GetComponent<Image>().SetNativeSize();
@@ -965,7 +965,7 @@ public class Game : MonoBehaviour
 			reel_index [2] = UnityEngine.Random.Range (2, reel[2].Length - 1);
 		}
 
-		for (int i = 0; i < 3; i++) {
+		for (int i = 0; i < REEL_COUNT; i++) {
 
 			int reelIndex = (reel_index [i] - 1 + reel [i].Length) % reel [i].Length;
 			int reelIndex2 = (reel_index [i] + 1) % reel [i].Length;
@@ -983,7 +983,7 @@ public class Game : MonoBehaviour
 		}
 
 		if (reel_item[0] >= 30 && reel_item[0] <= 52 && reel_item[1] >= 30 && reel_item[1] <= 52 && reel_item[2] >= 30 && reel_item[2] <= 52 && UnityEngine.Random.Range (0, 100) < 100-luckFlag) {
-			int chg = Mathf.RoundToInt(UnityEngine.Random.Range (0, 3));
+			int chg = Mathf.RoundToInt(UnityEngine.Random.Range (0, REEL_COUNT));
 			Debug.Log("Change " + (chg+1) + "th reel");
 			reel_index[chg] += ((reel_adjust[chg] == 0) ? ((reel_item[chg] % 10 == 1) ? 1 : -1) : -2 * reel_adjust[chg]);
 			reel_adjust[chg] = 0;
@@ -991,7 +991,7 @@ public class Game : MonoBehaviour
 		}
 
 		if (reel_item[0] == 2 && reel_item[1] == 2 && reel_item[2] == 2 && UnityEngine.Random.Range (0, 100) < 100-luckFlag) {
-			int chg = Mathf.RoundToInt(UnityEngine.Random.Range (0, 3));
+			int chg = Mathf.RoundToInt(UnityEngine.Random.Range (0, REEL_COUNT));
 			Debug.Log("Change " + (chg+1) + "th reel");
 			reel_index[chg]++;
 			reel_item[chg] = reel[chg][reel_index[chg]];
@@ -1006,7 +1006,7 @@ public class Game : MonoBehaviour
 		int win = 0;
 
 		win_type = 0;
-		reel_win = new int[3] {1, 1, 1};
+		reel_win = new int[REEL_COUNT] {1, 1, 1};
 
 		if(reel_item[0] == 1 && reel_item[1] == 1 && reel_item[2] == 1) {
 			if (bet == 3) {
@@ -1053,21 +1053,21 @@ public class Game : MonoBehaviour
 		} else if ((reel_item[0] == 6 && reel_item[1] == 6) || (reel_item[1] == 6 && reel_item[2] == 6) || (reel_item[2] == 6 && reel_item[0] == 6)) {
 			win = 5 * bet;
 
-			for (int cherry = 0; cherry < 3; cherry++) {
+			for (int cherry = 0; cherry < REEL_COUNT; cherry++) {
 				reel_win[cherry] = (reel_item [cherry] == 6) ? 1 : 0;
 			}
 			win_type = 6;
 		} else if (reel_item[0] == 6 || reel_item[1] == 6 || reel_item[2] == 6) {
 			win = 2 * bet;
 
-			for (int cherry = 0; cherry < 3; cherry++) {
+			for (int cherry = 0; cherry < REEL_COUNT; cherry++) {
 				reel_win[cherry] = (reel_item [cherry] == 6) ? 1 : 0;
 			}
 			win_type = 6;
 		}
 
 		if(win == 0){
-			reel_win = new int[3];
+			reel_win = new int[REEL_COUNT];
 		}
 		this.win = win;		
 	}
@@ -1134,7 +1134,7 @@ public class Game : MonoBehaviour
 			reelSource.Play ();
 		}
 
-		for (int panel = 0; panel < 3; panel++) {
+		for (int panel = 0; panel < REEL_COUNT; panel++) {
 			GameObject reel = GameObject.Find ("Reel_" + panel);
 			reel.GetComponent<Reel>().spinReel(0.2f*panel);
 			reel_status[panel] = 1;
@@ -1161,7 +1161,7 @@ public class Game : MonoBehaviour
 		playSound (stopSound);
 		reel_status[tag] = 0;
 		int total = 0;
-		for (int i=0; i<3; i++){
+		for (int i=0; i<REEL_COUNT; i++){
 			if(reel_status[i] == 1){
 				total = 1;
 				break;
@@ -1178,7 +1178,7 @@ public class Game : MonoBehaviour
 	}
 
 	IEnumerator adjustReel(int tag) {
-		if (tag < 3) {
+		if (tag < REEL_COUNT) {
 			if (reel_adjust[tag] < 0) {
 				playSound (adjustSound[0]);
 				GameObject.Find ("Reel_"+tag).GetComponent<Reel>().startAdjust(reel_adjust[tag]);
@@ -1208,14 +1208,14 @@ public class Game : MonoBehaviour
 		updateResult ();
 
 		if (win > 0) {
-			for (int reel = 0; reel < 3; reel++) {
+			for (int reel = 0; reel < REEL_COUNT; reel++) {
 				if (reel_win [reel] > 0) {
 					GameObject.Find ("Reel_" + reel).GetComponent<Reel> ().runEffect ();
 				}
 			}
 
 			if(win/bet >= 10) {
-				for (int reel = 0; reel < 3; reel++) {
+				for (int reel = 0; reel < REEL_COUNT; reel++) {
 					GameObject.Find ("ReelCover_" + reel).GetComponent<Effect> ().runEffect ("Images/reel_cover_on");
 				}
 			}
@@ -1253,7 +1253,7 @@ public class Game : MonoBehaviour
 	void onNumberAnimationEnded() {
 		if (isSpinning) {
 			isSpinning = false;
-			for (int panel = 0; panel < 3; panel++) {
+			for (int panel = 0; panel < REEL_COUNT; panel++) {
 				GameObject reel = GameObject.Find ("Reel_" + panel);
 				reel.GetComponent<Reel> ().stopEffect();
 			}
