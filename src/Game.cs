@@ -136,9 +136,9 @@ public class Game : MonoBehaviour
 		Physics.gravity = new Vector3(0f, 0f, 0f);
 		S_WIDTH = Screen.width;
 		S_HEIGHT = Screen.height;
-		Camera.main.orthographicSize = (float)568;
-		W_WIDTH = (float)1136 * (S_WIDTH / S_HEIGHT);
-		W_HEIGHT = (float)1136;
+		Camera.main.orthographicSize = 568f;
+		W_WIDTH = 1136f * (S_WIDTH / S_HEIGHT);
+		W_HEIGHT = 1136f;
 		Application.targetFrameRate = 60;
 		if (S_HEIGHT > 1000.0f) {
 			Time.fixedDeltaTime = 0.005f;
@@ -277,7 +277,7 @@ public class Game : MonoBehaviour
 		creditNumber_free.GetComponent<Text>().fontSize = 45;
 		creditNumber_free.AddComponent<Number>().SetNumber(credit);
 		creditNumber_free.GetComponent<Number>().SetAudio(audioSource, creditSound);
-		creditNumber_free.AddComponent<Outline>().effectColor = new Color((float)150/(float)255, (float)0/(float)255, (float)0/(float)255);
+		creditNumber_free.AddComponent<Outline>().effectColor = new Color(150f/255f, 0f/255f, 0f/255f);
 		creditNumber_free.GetComponent<RectTransform>().offsetMax = new Vector2(105, 50);
 		creditNumber_free.GetComponent<RectTransform>().offsetMin = new Vector2(-105, -50);
 		creditNumber_free.transform.SetParent(objCredit.transform, false);
@@ -289,7 +289,7 @@ public class Game : MonoBehaviour
 		objTitle.GetComponent<Text>().text = "CURRENT CREDITS";
 		objTitle.GetComponent<Text>().alignment = TextAnchor.MiddleCenter;
 		objTitle.GetComponent<Text>().fontSize = 25;
-		objTitle.GetComponent<Text>().color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255);
+		objTitle.GetComponent<Text>().color = new Color(100f/255f, 90f/255f, 90f/255f);
 		objTitle.GetComponent<RectTransform>().offsetMax = new Vector2(100, 50);
 		objTitle.GetComponent<RectTransform>().offsetMin = new Vector2(-100, -50);
 		objTitle.transform.SetParent(objCredit.transform, false);
@@ -301,7 +301,7 @@ public class Game : MonoBehaviour
 		objTitle.GetComponent<Text>().text = "Collect free " + HOURLY_REWARD + " CREDITS every hour!";
 		objTitle.GetComponent<Text>().alignment = TextAnchor.MiddleCenter;
 		objTitle.GetComponent<Text>().fontSize = 30;
-		objTitle.GetComponent<Text>().color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255);
+		objTitle.GetComponent<Text>().color = new Color(100f/255f, 90f/255f, 90f/255f);
 		objTitle.GetComponent<RectTransform>().offsetMax = new Vector2(250, 50);
 		objTitle.GetComponent<RectTransform>().offsetMin = new Vector2(-250, -50);
 		objTitle.transform.SetParent(objPopup.transform, false);
@@ -322,9 +322,9 @@ public class Game : MonoBehaviour
 		hourlyText.font = (Font)Resources.Load(NUMBER_FONT);
 		hourlyText.text = new TimeSpan(hourly.Ticks - ticks).ToString().Substring(0,8);
 		hourlyText.alignment = TextAnchor.MiddleCenter;
-		hourlyText.color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255);
+		hourlyText.color = new Color(100f/255f, 90f/255f, 90f/255f);
 		hourlyText.fontSize = 40;
-		objTitle.AddComponent<Outline>().effectColor = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255, 0.3f);
+		objTitle.AddComponent<Outline>().effectColor = new Color(100f/255f, 90f/255f, 90f/255f, 0.3f);
 		objTitle.GetComponent<RectTransform>().offsetMax = new Vector2(200, 50);
 		objTitle.GetComponent<RectTransform>().offsetMin = new Vector2(-200, -50);
 		objTitle.transform.SetParent(objClose.transform, false);
@@ -361,7 +361,7 @@ public class Game : MonoBehaviour
 		objTitle.GetComponent<Text>().text = "Collect free " + DAILY_REWARD + " CREDITS every day!";
 		objTitle.GetComponent<Text>().alignment = TextAnchor.MiddleCenter;
 		objTitle.GetComponent<Text>().fontSize = 30;
-		objTitle.GetComponent<Text>().color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255);
+		objTitle.GetComponent<Text>().color = new Color(100f/255f, 90f/255f, 90f/255f);
 		objTitle.GetComponent<RectTransform>().offsetMax = new Vector2(250, 50);
 		objTitle.GetComponent<RectTransform>().offsetMin = new Vector2(-250, -50);
 		objTitle.transform.SetParent(objPopup.transform, false);
@@ -382,9 +382,9 @@ public class Game : MonoBehaviour
 		dailyText.font = (Font)Resources.Load(NUMBER_FONT);
 		dailyText.text = new TimeSpan(daily.Ticks - ticks).ToString().Substring(0,8);
 		dailyText.alignment = TextAnchor.MiddleCenter;
-		dailyText.color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255);
+		dailyText.color = new Color(100f/255f, 90f/255f, 90f/255f);
 		dailyText.fontSize = 40;
-		objTitle.AddComponent<Outline>().effectColor = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255, 0.3f);
+		objTitle.AddComponent<Outline>().effectColor = new Color(100f/255f, 90f/255f, 90f/255f, 0.3f);
 		objTitle.GetComponent<RectTransform>().offsetMax = new Vector2(200, 50);
 		objTitle.GetComponent<RectTransform>().offsetMin = new Vector2(-200, -50);
 		objTitle.transform.SetParent(objClose.transform, false);
@@ -421,7 +421,7 @@ public class Game : MonoBehaviour
 		objTitle.GetComponent<Text>().text = "Watch a Video ad\nand get free " + AD_REWARD + " CREDITS!";
 		objTitle.GetComponent<Text>().alignment = TextAnchor.MiddleCenter;
 		objTitle.GetComponent<Text>().fontSize = 30;
-		objTitle.GetComponent<Text>().color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255);
+		objTitle.GetComponent<Text>().color = new Color(100f/255f, 90f/255f, 90f/255f);
 		objTitle.GetComponent<RectTransform>().offsetMax = new Vector2(200, 50);
 		objTitle.GetComponent<RectTransform>().offsetMin = new Vector2(-200, -50);
 		objTitle.transform.SetParent(objPopup.transform, false);
@@ -440,7 +440,7 @@ public class Game : MonoBehaviour
 		adText.font = (Font)Resources.Load(COMMON_FONT);
 		adText.text = "Next Ad in " + new TimeSpan(ad.Ticks - ticks).ToString().Substring(3,5);
 		adText.alignment = TextAnchor.MiddleLeft;
-		adText.color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255);
+		adText.color = new Color(100f/255f, 90f/255f, 90f/255f);
 		adText.fontSize = 35;
 		objTitle.GetComponent<RectTransform>().offsetMax = new Vector2(130, 50);
 		objTitle.GetComponent<RectTransform>().offsetMin = new Vector2(-130, -50);
@@ -509,7 +509,7 @@ public class Game : MonoBehaviour
 		objTitle.GetComponent<Text>().text = "Check your Achievements!";
 		objTitle.GetComponent<Text>().alignment = TextAnchor.MiddleCenter;
 		objTitle.GetComponent<Text>().fontSize = 30;
-		objTitle.GetComponent<Text>().color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255);
+		objTitle.GetComponent<Text>().color = new Color(100f/255f, 90f/255f, 90f/255f);
 		objTitle.GetComponent<RectTransform>().offsetMax = new Vector2(250, 50);
 		objTitle.GetComponent<RectTransform>().offsetMin = new Vector2(-250, -50);
 		objTitle.transform.SetParent(objPopup.transform, false);
@@ -542,7 +542,7 @@ public class Game : MonoBehaviour
 		objTitle.GetComponent<Text>().text = "Check your Total Wins and Rank!";
 		objTitle.GetComponent<Text>().alignment = TextAnchor.MiddleCenter;
 		objTitle.GetComponent<Text>().fontSize = 30;
-		objTitle.GetComponent<Text>().color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255);
+		objTitle.GetComponent<Text>().color = new Color(100f/255f, 90f/255f, 90f/255f);
 		objTitle.GetComponent<RectTransform>().offsetMax = new Vector2(250, 50);
 		objTitle.GetComponent<RectTransform>().offsetMin = new Vector2(-250, -50);
 		objTitle.transform.SetParent(objPopup.transform, false);
@@ -575,7 +575,7 @@ public class Game : MonoBehaviour
 		objTitle.GetComponent<Text>().text = "Are your enjoying 'PHARAOH SLOTS'? Please rate and review 'PHARAOH SLOTS'!";
 		objTitle.GetComponent<Text>().alignment = TextAnchor.MiddleCenter;
 		objTitle.GetComponent<Text>().fontSize = 30;
-		objTitle.GetComponent<Text>().color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255);
+		objTitle.GetComponent<Text>().color = new Color(100f/255f, 90f/255f, 90f/255f);
 		objTitle.GetComponent<RectTransform>().offsetMax = new Vector2(250, 100);
 		objTitle.GetComponent<RectTransform>().offsetMin = new Vector2(-250, -100);
 		objTitle.transform.SetParent(objPopup.transform, false);
@@ -662,7 +662,7 @@ public class Game : MonoBehaviour
 		GameObject goReel = new GameObject();
 		goReel.AddComponent<Image>().sprite = Resources.Load<Sprite> ("Images/box");
 		goReel.GetComponent<Image>().SetNativeSize();
-		goReel.GetComponent<Image>().color = new Color((float)41/(float)255, (float)47/(float)255, 0f);
+		goReel.GetComponent<Image>().color = new Color(41f/255f, 47f/255f, 0f);
 		goReel.transform.SetParent(goParentMainBg.transform, false);
 		goReel.transform.localPosition = new Vector3(0, -90, 0);
 
@@ -711,7 +711,7 @@ public class Game : MonoBehaviour
 		goAlpha.AddComponent<Text>().font = (Font)Resources.Load(NUMBER_FONT);
 		goAlpha.GetComponent<Text>().text = "8";
 		goAlpha.GetComponent<Text>().alignment = TextAnchor.MiddleCenter;
-		goAlpha.GetComponent<Text>().color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255, 0.5f);
+		goAlpha.GetComponent<Text>().color = new Color(100f/255f, 90f/255f, 90f/255f, 0.5f);
 		goAlpha.GetComponent<Text>().fontSize = 45;
 		goAlpha.GetComponent<RectTransform>().offsetMax = new Vector2(20, 50);
 		goAlpha.GetComponent<RectTransform>().offsetMin = new Vector2(-20, -50);
@@ -724,7 +724,7 @@ public class Game : MonoBehaviour
 		betNumber.GetComponent<Text>().alignment = TextAnchor.MiddleCenter;
 		betNumber.GetComponent<Text>().color = Color.red;
 		betNumber.GetComponent<Text>().fontSize = 45;
-		betNumber.AddComponent<Outline>().effectColor = new Color((float)150/(float)255, (float)0/(float)255, (float)0/(float)255);
+		betNumber.AddComponent<Outline>().effectColor = new Color(150f/255f, 0f/255f, 0f/255f);
 		betNumber.GetComponent<RectTransform>().offsetMax = new Vector2(20, 50);
 		betNumber.GetComponent<RectTransform>().offsetMin = new Vector2(-20, -50);
 		betNumber.transform.SetParent(goStatusBg.transform, false);
@@ -751,7 +751,7 @@ public class Game : MonoBehaviour
 		goAlpha.AddComponent<Text>().font = (Font)Resources.Load(NUMBER_FONT);
 		goAlpha.GetComponent<Text>().text = "8,888";
 		goAlpha.GetComponent<Text>().alignment = TextAnchor.MiddleRight;
-		goAlpha.GetComponent<Text>().color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255, 0.5f);
+		goAlpha.GetComponent<Text>().color = new Color(100f/255f, 90f/255f, 90f/255f, 0.5f);
 		goAlpha.GetComponent<Text>().fontSize = 45;
 		goAlpha.GetComponent<RectTransform>().offsetMax = new Vector2(50, 50);
 		goAlpha.GetComponent<RectTransform>().offsetMin = new Vector2(-50, -50);
@@ -765,7 +765,7 @@ public class Game : MonoBehaviour
 		winNumber.GetComponent<Text>().alignment = TextAnchor.MiddleRight;
 		winNumber.GetComponent<Text>().color = Color.red;
 		winNumber.GetComponent<Text>().fontSize = 45;
-		winNumber.AddComponent<Outline>().effectColor = new Color((float)150/(float)255, (float)0/(float)255, (float)0/(float)255);
+		winNumber.AddComponent<Outline>().effectColor = new Color(150f/255f, 0f/255f, 0f/255f);
 		winNumber.GetComponent<RectTransform>().offsetMax = new Vector2(50, 50);
 		winNumber.GetComponent<RectTransform>().offsetMin = new Vector2(-50, -50);
 		winNumber.transform.SetParent(goStatusBg.transform, false);
@@ -792,7 +792,7 @@ public class Game : MonoBehaviour
 		goAlpha.AddComponent<Text>().font = (Font)Resources.Load(NUMBER_FONT);
 		goAlpha.GetComponent<Text>().text = "888,888,888";
 		goAlpha.GetComponent<Text>().alignment = TextAnchor.MiddleRight;
-		goAlpha.GetComponent<Text>().color = new Color((float)100/(float)255, (float)90/(float)255, (float)90/(float)255, 0.5f);
+		goAlpha.GetComponent<Text>().color = new Color(100f/255f, 90f/255f, 90f/255f, 0.5f);
 		goAlpha.GetComponent<Text>().fontSize = 45;
 		goAlpha.GetComponent<RectTransform>().offsetMax = new Vector2(105, 50);
 		goAlpha.GetComponent<RectTransform>().offsetMin = new Vector2(-105, -50);
@@ -808,7 +808,7 @@ public class Game : MonoBehaviour
 		creditNumber.GetComponent<Text>().fontSize = 45;
 		creditNumber.AddComponent<Number>().SetNumber(credit);
 		creditNumber.GetComponent<Number>().SetAudio(audioSource, creditSound);
-		creditNumber.AddComponent<Outline>().effectColor = new Color((float)150/(float)255, (float)0/(float)255, (float)0/(float)255);
+		creditNumber.AddComponent<Outline>().effectColor = new Color(150f/255f, 0f/255f, 0f/255f);
 		creditNumber.GetComponent<RectTransform>().offsetMax = new Vector2(105, 50);
 		creditNumber.GetComponent<RectTransform>().offsetMin = new Vector2(-105, -50);
 		creditNumber.transform.SetParent(goStatusBg.transform, false);
@@ -1428,8 +1428,8 @@ public class Game : MonoBehaviour
 		objBanner.transform.SetParent(bannerView.transform, false);
 		btBanner.onClick.AddListener (onBannerClick);
 
-		if(((float)texture.width) * 1.1f > W_WIDTH ||((float)texture.height) * 1.1f > W_HEIGHT) {
-			float scaleTo = 1f / Mathf.Max(((float)texture.width) * 1.1f / W_WIDTH, ((float)texture.height) * 1.1f/ W_HEIGHT);
+		if(texture.width * 1.1f > W_WIDTH ||texture.height * 1.1f > W_HEIGHT) {
+			float scaleTo = 1f / Mathf.Max(texture.width * 1.1f / W_WIDTH, texture.height * 1.1f/ W_HEIGHT);
 			objBanner.transform.localScale = new Vector3(scaleTo, scaleTo, 1f);
 		}
 
