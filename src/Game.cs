@@ -919,18 +919,18 @@ public class Game : MonoBehaviour
 
 		if (lucky_timer <= 0) {
 			if (play_count == 1) {
-				lucky_timer = Mathf.RoundToInt(UnityEngine.Random.Range (5, 10));
+				lucky_timer = UnityEngine.Random.Range (5, 10);
 			} else {
 
 				if(credit < bet * 10) {
-					lucky_timer = Mathf.RoundToInt(UnityEngine.Random.Range (5, 10));
+					lucky_timer = UnityEngine.Random.Range (5, 10);
 				}
 				else if(credit < 1000 && UnityEngine.Random.Range(0, 1000) < 5) {
-					lucky_timer = Mathf.RoundToInt(UnityEngine.Random.Range (5, 10));
+					lucky_timer = UnityEngine.Random.Range (5, 10);
 				} else if(credit >= 1000 && credit < 5000 && UnityEngine.Random.Range(0, 1000) < 4){
-					lucky_timer = Mathf.RoundToInt(UnityEngine.Random.Range (5, 10));
+					lucky_timer = UnityEngine.Random.Range (5, 10);
 				} else if(credit >= 5000 && UnityEngine.Random.Range(0, 1000) < 3){
-					lucky_timer = Mathf.RoundToInt(UnityEngine.Random.Range (5, 10));
+					lucky_timer = UnityEngine.Random.Range (5, 10);
 				}
 			}
 		}
@@ -943,24 +943,24 @@ public class Game : MonoBehaviour
 
 		Debug.Log("Lucky: " + luckFlag);
 
-		reel_index[0] = Mathf.RoundToInt(UnityEngine.Random.Range (0, reel[0].Length));
-		reel_index[1] = Mathf.RoundToInt(UnityEngine.Random.Range (0, reel[1].Length));
-		reel_index[2] = Mathf.RoundToInt(UnityEngine.Random.Range (0, reel[2].Length));
+		reel_index[0] = UnityEngine.Random.Range (0, reel[0].Length);
+		reel_index[1] = UnityEngine.Random.Range (0, reel[1].Length);
+		reel_index[2] = UnityEngine.Random.Range (0, reel[2].Length);
 
 		if (UnityEngine.Random.Range (0, 100) < luckFlag) {
-			reel_index [0] = Mathf.RoundToInt(UnityEngine.Random.Range (0, reel[0].Length));
+			reel_index [0] = UnityEngine.Random.Range (0, reel[0].Length);
 		} else {
 			reel_index [0] = UnityEngine.Random.Range (2, reel[0].Length - 1);
 		}
 
 		if (UnityEngine.Random.Range (0, 100) < luckFlag) {
-			reel_index [1] = Mathf.RoundToInt(UnityEngine.Random.Range (0, reel[1].Length));
+			reel_index [1] = UnityEngine.Random.Range (0, reel[1].Length);
 		} else {
 			reel_index [1] = UnityEngine.Random.Range (2, reel[1].Length - 1);
 		}
 
 		if (UnityEngine.Random.Range (0, 100) < luckFlag) {
-			reel_index [2] = Mathf.RoundToInt(UnityEngine.Random.Range (0, reel[2].Length));
+			reel_index [2] = UnityEngine.Random.Range (0, reel[2].Length);
 		} else {
 			reel_index [2] = UnityEngine.Random.Range (2, reel[2].Length - 1);
 		}
@@ -983,7 +983,7 @@ public class Game : MonoBehaviour
 		}
 
 		if (reel_item[0] >= 30 && reel_item[0] <= 52 && reel_item[1] >= 30 && reel_item[1] <= 52 && reel_item[2] >= 30 && reel_item[2] <= 52 && UnityEngine.Random.Range (0, 100) < 100-luckFlag) {
-			int chg = Mathf.RoundToInt(UnityEngine.Random.Range (0, REEL_COUNT));
+			int chg = UnityEngine.Random.Range (0, REEL_COUNT);
 			Debug.Log("Change " + (chg+1) + "th reel");
 			reel_index[chg] += ((reel_adjust[chg] == 0) ? ((reel_item[chg] % 10 == 1) ? 1 : -1) : -2 * reel_adjust[chg]);
 			reel_adjust[chg] = 0;
@@ -991,7 +991,7 @@ public class Game : MonoBehaviour
 		}
 
 		if (reel_item[0] == 2 && reel_item[1] == 2 && reel_item[2] == 2 && UnityEngine.Random.Range (0, 100) < 100-luckFlag) {
-			int chg = Mathf.RoundToInt(UnityEngine.Random.Range (0, REEL_COUNT));
+			int chg = UnityEngine.Random.Range (0, REEL_COUNT);
 			Debug.Log("Change " + (chg+1) + "th reel");
 			reel_index[chg]++;
 			reel_item[chg] = reel[chg][reel_index[chg]];
